@@ -1,0 +1,7 @@
+namespace Gardedex.HomeworkHub.Core.Entities
+{
+    public class Solution
+    {
+        public virtual int Id { get; set; }
+    }
+}

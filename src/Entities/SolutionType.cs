@@ -1,0 +1,8 @@
+namespace Gardedex.HomeworkHub.Core.Entities
+{
+    public class SolutionType
+    {
+        public virtual int Id { get; set; }
+        public virtual string Name { get; set; }
+    }
+}
