@@ -102,5 +102,28 @@ namespace Gardedex.HomeworkHub.Core.Tests
                 Assert.Null(businessObjects.Topics.GetOne(-1));
             }
         }
+
+        [Fact]
+        public void HomeworksAreStoredListedAndDeleted()
+        {
+            Homework homework;
+            using (BusinessObjects businessObjects = new BusinessObjects())
+            {
+                homework = businessObjects.Homeworks.New();
+            }
+            using (BusinessObjects businessObjects = new BusinessObjects())
+            {
+                Assert.NotNull(businessObjects.Homeworks.GetOne(homework.Id));
+                Assert.Contains(businessObjects.Homeworks.GetAll(), h => h.Id == homework.Id);
+            }
+            using (BusinessObjects businessObjects = new BusinessObjects())
+            {
+                businessObjects.Homeworks.Delete(businessObjects.Homeworks.GetOne(homework.Id));
+            }
+            using (BusinessObjects businessObjects = new BusinessObjects())
+            {
+                Assert.Null(businessObjects.Homeworks.GetOne(homework.Id));
+            }
+        }
     }
 }

@@ -9,7 +9,9 @@ namespace Gardedex.HomeworkHub.Core.Repositories
         internal HomeworkRepository(BusinessObjects businessObjects) : base(businessObjects) { }
         public Homework New()
         {
-            return null;
+            Homework homework = new Homework();
+            BusinessObjects.Session.SaveOrUpdate(homework);
+            return homework;
         }
     }
 }

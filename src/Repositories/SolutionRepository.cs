@@ -9,7 +9,9 @@ namespace Gardedex.HomeworkHub.Core.Repositories
         internal SolutionRepository(BusinessObjects businessObjects) : base(businessObjects) { }
         public Solution New()
         {
-            return null;
+            Solution solution = new Solution();
+            BusinessObjects.Session.SaveOrUpdate(solution);
+            return solution;
         }
     }
 }
