@@ -5,7 +5,7 @@ namespace Gardedex.HomeworkHub.Core
 {
     /// <summary>
     /// Unit of work: one session and one open transaction shared by every repository it creates;
-    /// disposing it commits the work.
+    /// disposing it commits the work, or rolls it back and throws when the commit fails.
     /// </summary>
     public class BusinessObjects : IDisposable
     {
@@ -99,6 +99,7 @@ namespace Gardedex.HomeworkHub.Core
                 // On a failed commit, nothing written through this unit of work stays in the
                 // database.
                 this.Session.Transaction.Rollback();
+                throw;
             }
             finally
             {

@@ -17,6 +17,7 @@ namespace Gardedex.HomeworkHub.Core.Tests
             using (BusinessObjects businessObjects = new BusinessObjects())
             {
                 user = businessObjects.Users.New("ann@example.org", "Ann", "Lee");
+                Assert.NotEqual(user.Password, businessObjects.Users.New("al@example.org", "Al", "Lee").Password);
             }
             using (BusinessObjects businessObjects = new BusinessObjects())
             {
@@ -90,11 +91,10 @@ namespace Gardedex.HomeworkHub.Core.Tests
                 ranked = businessObjects.Topics.New("Chemistry");
                 businessObjects.Users.AddUserRank(businessObjects.Users.New("cy@example.org", "Cy", "Fox"), ranked);
             }
-            using (BusinessObjects businessObjects = new BusinessObjects())
-            {
-                added = businessObjects.Topics.New("Biology");
-                businessObjects.Topics.Delete(businessObjects.Topics.GetOne(ranked.Id));
-            }
+            BusinessObjects failing = new BusinessObjects();
+            added = failing.Topics.New("Biology");
+            failing.Topics.Delete(failing.Topics.GetOne(ranked.Id));
+            Assert.ThrowsAny<Exception>(() => failing.Dispose());
             using (BusinessObjects businessObjects = new BusinessObjects())
             {
                 Assert.NotNull(businessObjects.Topics.GetOne(ranked.Id));

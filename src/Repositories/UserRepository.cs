@@ -1,4 +1,5 @@
 using System;
+using System.Security.Cryptography;
 using Gardedex.HomeworkHub.Core.Entities;
 using Gardedex.HomeworkHub.Core.Common;
 using NHibernate.Criterion;
@@ -13,12 +14,12 @@ namespace Gardedex.HomeworkHub.Core.Repositories
 
 
         /// <summary>
-        /// Creates a user with zero credit points, registered now, saved when the unit of work
-        /// commits.
+        /// Creates a user with zero credit points and a random password of their own, registered
+        /// now, saved when the unit of work commits.
         /// </summary>
         public User New(string email, string firstname, string lastname)
         {
-            User user = new User { Firstname = firstname, Lastname = lastname, EMail = email, Password = "ALDE", CreditPoints = 0, RegistrationDate = DateTime.Now, DateOfBirth = DateTime.Today };
+            User user = new User { Firstname = firstname, Lastname = lastname, EMail = email, Password = Convert.ToHexString(RandomNumberGenerator.GetBytes(16)), CreditPoints = 0, RegistrationDate = DateTime.Now, DateOfBirth = DateTime.Today };
             BusinessObjects.Session.SaveOrUpdate(user);
             return user;
         }
