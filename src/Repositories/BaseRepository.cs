@@ -30,9 +30,7 @@ namespace Gardedex.HomeworkHub.Core.Repositories
         public virtual List<EntityType> GetAll()
         {
             // Loads every row of the mapped type; there is no paging or filtering.
-            var q = from u in this.BusinessObjects.Session.Query<EntityType>()
-                    select u;
-            return q.ToList<EntityType>();
+            return this.BusinessObjects.Session.Query<EntityType>().ToList();
         }
 
         public virtual EntityType GetOne(object id)
